@@ -1,11 +1,11 @@
 using System;
 using System.Windows.Forms;
 using Jalririo.Beltetia.BotCon.FormControls;
-using Business = Jalririo.Beltetia.BotCon.Business;
-using Common = Jalririo.Beltetia.BotCon.Common;
 
 namespace Jalririo.Determinator.Player.Presentation.Forms
 {
+    using Business = Jalririo.Beltetia.BotCon.Business;
+    using Common = Jalririo.Beltetia.BotCon.Common;
     public class MatchResultsAll_Form : Master_Form
     {
         /// <summary>

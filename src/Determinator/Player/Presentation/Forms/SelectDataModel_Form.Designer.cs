@@ -2,11 +2,11 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using Jalririo.Beltetia.BotCon.Controls;
-using Business = Jalririo.Beltetia.BotCon.Business;
-using Common = Jalririo.Beltetia.BotCon.Common;
 
 namespace Jalririo.Determinator.Player.Presentation.Forms
 {
+    using Business = Jalririo.Beltetia.BotCon.Business;
+    using Common = Jalririo.Beltetia.BotCon.Common;
     public class SelectDataModel_Form : Master_Form
     {
         /// <summary>

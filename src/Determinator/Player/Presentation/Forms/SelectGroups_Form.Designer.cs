@@ -2,11 +2,11 @@ using System;
 using Jalririo.Beltetia.BotCon.Controls;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using Business = Jalririo.Beltetia.BotCon.Business;
-using Common = Jalririo.Beltetia.BotCon.Common;
 
 namespace Jalririo.Determinator.Player.Presentation.Forms
 {
+    using Business = Jalririo.Beltetia.BotCon.Business;
+    using Common = Jalririo.Beltetia.BotCon.Common;
     public class SelectGroups_Form : Master_Form
     {
         /// <summary>
