@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Windows.Forms;
 using Jalririo.Beltetia.BotCon.Common;
 
@@ -10,6 +11,8 @@ namespace Jalririo.Determinator.Player.Presentation.Forms
     /// </summary>
     public class Master_Form : Form
     {
+        private bool _Closing;
+
         /// <summary>
         /// A form without owner, such as the main window.
         /// </summary>
@@ -42,6 +45,28 @@ namespace Jalririo.Determinator.Player.Presentation.Forms
                 Bounds = Owner.Bounds;
             }
             base.OnLoad(e);
+        }
+
+        /// <summary>
+        /// Under mono, Application.Exit raises Closing again on the form whose Closing handler
+        /// called it, as the main window's does; the inner call is passed over, so Exit does not
+        /// recurse without end.
+        /// </summary>
+        protected override void OnClosing(CancelEventArgs e)
+        {
+            if (_Closing)
+            {
+                return;
+            }
+            _Closing = true;
+            try
+            {
+                base.OnClosing(e);
+            }
+            finally
+            {
+                _Closing = false;
+            }
         }
     }
 }
