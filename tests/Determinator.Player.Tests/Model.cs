@@ -68,7 +68,9 @@ namespace Determinator.Player.Tests
 
         protected static T Open<T>() where T : Form
         {
-            return Application.OpenForms.OfType<T>().Last();
+            T form = Application.OpenForms.OfType<T>().LastOrDefault();
+            Assert.True(form != null, typeof(T).Name + " is not open; open are: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(x => x.GetType().Name)));
+            return form;
         }
 
         /// <summary>

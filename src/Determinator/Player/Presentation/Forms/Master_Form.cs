@@ -48,6 +48,14 @@ namespace Jalririo.Determinator.Player.Presentation.Forms
         }
 
         /// <summary>
+        /// A size below MinimumSize is lifted to it, as Windows does and mono does not.
+        /// </summary>
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            base.SetBoundsCore(x, y, Math.Max(width, MinimumSize.Width), Math.Max(height, MinimumSize.Height), specified);
+        }
+
+        /// <summary>
         /// Under mono, Application.Exit raises Closing again on the form whose Closing handler
         /// called it, as the main window's does; the inner call is passed over, so Exit does not
         /// recurse without end.
