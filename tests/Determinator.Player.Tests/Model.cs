@@ -90,7 +90,7 @@ namespace Determinator.Player.Tests
             WhenShown(x => x.GetType().Name == "MessageBoxForm", x => x.DialogResult = aResult);
         }
 
-        private static void WhenShown(Func<Form, bool> aMatch, Action<Form> aAnswer)
+        protected static void WhenShown(Func<Form, bool> aMatch, Action<Form> aAnswer)
         {
             EventHandler answer = null;
             answer = (s, e) =>
