@@ -19,14 +19,6 @@ namespace Determinator.Player.Tests
     /// </summary>
     public class MatchTests : ModelTest
     {
-        private static void AnswerCornersFourAndWidth(double aWidth)
-        {
-            BusinessComponent.Instance.SetQuestionList(BusinessComponent.Instance.FeatureGroups);
-            BusinessComponent.Instance.Questions[0].AnswerValue = new StringValue(2, "Four");
-            BusinessComponent.Instance.Questions[3].AnswerValue = new DoubleValue(aWidth);
-            BusinessComponent.Instance.CalculateMatches(BusinessComponent.Instance.FeatureTargets);
-        }
-
         [Fact]
         public void MatchAsksTheChosenGroupsSkipsByRuleCountsTheFittingTargetsAndShowsTheirResults()
         {
@@ -96,11 +88,7 @@ namespace Determinator.Player.Tests
             Directory.CreateDirectory(Constants.AppExportPath);
             BusinessComponent.Instance.Export_Match(Constants.AppExportPath, "Report.txt", "For the report");
             string text = null;
-            WhenShown<BrowseFilesForm>(browse =>
-            {
-                Get<ListBox>(browse, "FileList_ListBox").SelectedItem = Get<ListBox>(browse, "FileList_ListBox").Items.Cast<FileInfo>().Single(x => x.Name == "Report.txt");
-                Press(browse, "Open_Button");
-            });
+            WhenBrowsing("Report.txt");
             WhenShown<UserReport_Form>(report =>
             {
                 text = Get<TextBox>(report, "Contents_TextBox").Text;
@@ -119,11 +107,7 @@ namespace Determinator.Player.Tests
             Directory.CreateDirectory(Constants.AppExportPath);
             BusinessComponent.Instance.Export_Match(Constants.AppExportPath, "Sample.txt", string.Empty);
             BusinessComponent.Instance.SetQuestionList(BusinessComponent.Instance.FeatureGroups);
-            WhenShown<BrowseFilesForm>(browse =>
-            {
-                Get<ListBox>(browse, "FileList_ListBox").SelectedItem = Get<ListBox>(browse, "FileList_ListBox").Items.Cast<FileInfo>().Single(x => x.Name == "Sample.xml");
-                Press(browse, "Open_Button");
-            });
+            WhenBrowsing("Sample.xml");
             WhenAsked(DialogResult.Yes);
 
             Get<MenuItem>(Main, "FileOpenSample_MenuItem").PerformClick();

@@ -108,6 +108,30 @@ namespace Determinator.Player.Tests
         }
 
         /// <summary>
+        /// Picks the named file in the next file list that opens and opens it.
+        /// </summary>
+        protected static void WhenBrowsing(string aFileName)
+        {
+            WhenShown<BrowseFilesForm>(browse =>
+            {
+                var files = Get<ListBox>(browse, "FileList_ListBox");
+                files.SelectedItem = files.Items.Cast<FileInfo>().Single(x => x.Name == aFileName);
+                Press(browse, "Open_Button");
+            });
+        }
+
+        /// <summary>
+        /// Asks every question of the model and answers Corners with Four and Width with aWidth.
+        /// </summary>
+        protected static void AnswerCornersFourAndWidth(double aWidth)
+        {
+            BusinessComponent.Instance.SetQuestionList(BusinessComponent.Instance.FeatureGroups);
+            BusinessComponent.Instance.Questions[0].AnswerValue = new StringValue(2, "Four");
+            BusinessComponent.Instance.Questions[3].AnswerValue = new DoubleValue(aWidth);
+            BusinessComponent.Instance.CalculateMatches(BusinessComponent.Instance.FeatureTargets);
+        }
+
+        /// <summary>
         /// Clicks a button through its Click event, as its owner wired it.
         /// </summary>
         protected static void Press(object aOwner, string aButton)

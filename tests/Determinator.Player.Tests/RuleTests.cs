@@ -99,11 +99,7 @@ namespace Determinator.Player.Tests
         [Fact]
         public void ScoreIsTheMatchedShareOfTheWeightOfTheAnswersGiven()
         {
-            BusinessComponent.Instance.SetQuestionList(BusinessComponent.Instance.FeatureGroups);
-            BusinessComponent.Instance.Questions[0].AnswerValue = new StringValue(2, "Four");
-            BusinessComponent.Instance.Questions[3].AnswerValue = new DoubleValue(7);
-
-            BusinessComponent.Instance.CalculateMatches(BusinessComponent.Instance.FeatureTargets);
+            AnswerCornersFourAndWidth(7);
 
             Assert.Equal(new[] { "000.0% (00/02)", "000.0% (00/02)", "033.3% (01/02)", "100.0% (02/02)", "000.0% (00/02)" },
                 BusinessComponent.Instance.TargetScores.Select(x => x.ToString()));
@@ -174,11 +170,7 @@ namespace Determinator.Player.Tests
             Directory.CreateDirectory(Constants.AppExportPath);
             File.WriteAllText(Path.Combine(Constants.AppExportPath, "Other.xml"),
                 "<Sample><DataModel><Name>Other</Name><Version>1.0</Version></DataModel></Sample>");
-            WhenShown<BrowseFilesForm>(browse =>
-            {
-                Get<ListBox>(browse, "FileList_ListBox").SelectedItem = Get<ListBox>(browse, "FileList_ListBox").Items.Cast<FileInfo>().Single(x => x.Name == "Other.xml");
-                Press(browse, "Open_Button");
-            });
+            WhenBrowsing("Other.xml");
             bool asked = false;
             WhenShown(x => x.GetType().Name == "MessageBoxForm", x =>
             {

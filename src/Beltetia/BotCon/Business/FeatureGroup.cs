@@ -6,10 +6,5 @@ namespace Jalririo.Beltetia.BotCon.Business
         public string Name { get; set; } = string.Empty;
         public string Description { get; set; } = string.Empty;
         public string PictureList { get; set; } = string.Empty;
-
-        public override string ToString()
-        {
-            return Name;
-        }
     }
 }
