@@ -9,7 +9,8 @@ runner="$(find "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.
 home="$(mktemp -d)"
 trap 'rm -rf "$home"' EXIT
 HOME="$home" XDG_CONFIG_HOME= mono "$runner" tests/Determinator.Player.Tests/bin/Release/net48/Determinator.Player.Tests.dll \
-    -noshadow -parallel none "$@" | tee "$home/output"
+    -noshadow -parallel none "$@" | tee "$home/output" || status=$?
 # xunit's summary as the plain closing line: "Total: 34, Errors: 0, Failed: 0, Skipped: 0".
 sed -nE 's/.*Total: ([0-9]+), Errors: ([0-9]+), Failed: ([0-9]+), Skipped: ([0-9]+).*/\1 \2 \3 \4/p' "$home/output" | tail -n 1 |
     { read -r total errors failed skipped; echo "tests: $((total - errors - failed - skipped)) passed, $((errors + failed)) failed, $skipped skipped"; }
+exit "${status:-0}"
