@@ -106,14 +106,13 @@ namespace Jalririo.Beltetia.BotCon.Business
         {
             var scores = new List<TargetScore>();
             List<Question> answered = Questions.Where(x => !(x.AnswerValue is BlankValue || x.AnswerValue is NullValue)).ToList();
+            double weightGiven = answered.Sum(x => x.Feature.Weight);
             foreach (FeatureTarget target in aTargets)
             {
                 var score = new TargetScore { Target = target, AnswersGiven = answered.Count };
-                double weightGiven = 0;
                 double weightMatch = 0;
                 foreach (Question question in answered)
                 {
-                    weightGiven += question.Feature.Weight;
                     TargetMatch match = question.Feature.GetTargetMatch(target);
                     if (match != null && match.Evaluate(question.AnswerValue))
                     {
