@@ -9,6 +9,7 @@ using Jalririo.Beltetia.BotCon.Database;
 using Jalririo.Beltetia.BotCon.FormControls;
 using Jalririo.Beltetia.BotCon.Forms;
 using Jalririo.Determinator.Player.Business;
+using Jalririo.Determinator.Player.Presentation.Controls;
 using Jalririo.Determinator.Player.Presentation.Forms;
 using Xunit;
 
@@ -20,17 +21,28 @@ namespace Determinator.Player.Tests
     public class MatchTests : ModelTest
     {
         [Fact]
-        public void MatchAsksTheChosenGroupsSkipsByRuleCountsTheFittingTargetsAndShowsTheirResults()
+        public void MatchAsksTheChosenGroupsSkipsByRuleAndBringsTheQuestionBackCountsTheFittingTargetsAndShowsTheirResults()
         {
             int questionsLeft = 0;
-            string header = null, score = null, info = null;
-            WhenShown<SelectGroups_Form>(groups => Press(groups, "OK_Button"));
+            string shownAgain = null, header = null, score = null, info = null;
+            WhenShown<SelectGroups_Form>(groups =>
+            {
+                foreach (Group_Control group in Get<Panel>(groups, "Main_Panel").Controls)
+                {
+                    group.CheckBox.Checked = ((FeatureGroup)group.Tag).Name == "Form";
+                }
+                Press(groups, "OK_Button");
+            });
             WhenShown<MatchQuestions_Form>(match =>
             {
                 var questions = Get<QuestionsControl>(match, "MainQuestionsControl");
                 var choice = Get<ChoiceDiscreteControl>(questions, "_DControl");
+                WhenAsked(DialogResult.No);
                 Press(choice, "Button1");
                 questionsLeft = Get<ComboBox>(questions, "Question_ComboBox").Items.Count;
+                Press(choice, "Button3");
+                shownAgain = Get<ComboBox>(questions, "Question_ComboBox").Text;
+                WhenAsked(DialogResult.No);
                 Press(choice, "Button1");
                 header = Get<HeaderControl>(questions, "Main_HeaderControl").HeaderText;
                 Press(questions, "Results_Button");
@@ -46,10 +58,11 @@ namespace Determinator.Player.Tests
 
             Press(Main, "Match_Button");
 
-            Assert.Equal(3, questionsLeft);
+            Assert.Equal(1, questionsLeft);
+            Assert.Equal("02. Equal sides", shownAgain);
             Assert.Equal("Match (100% Targets 1/5)", header);
             Assert.Equal("100.0% (02/02)", score);
-            Assert.Equal("Circle", info);
+            Assert.Equal("Square", info);
             Assert.True(Get<Button>(Main, "Match_Button").Enabled);
         }
 
@@ -107,11 +120,19 @@ namespace Determinator.Player.Tests
             Directory.CreateDirectory(Constants.AppExportPath);
             BusinessComponent.Instance.Export_Match(Constants.AppExportPath, "Sample.txt", string.Empty);
             BusinessComponent.Instance.SetQuestionList(BusinessComponent.Instance.FeatureGroups);
+            DialogResult withNothingChosen = DialogResult.Abort;
+            WhenShown<BrowseFilesForm>(browse =>
+            {
+                Get<ListBox>(browse, "FileList_ListBox").SelectedIndex = -1;
+                Press(browse, "Open_Button");
+                withNothingChosen = browse.DialogResult;
+            });
             WhenBrowsing("Sample.xml");
             WhenAsked(DialogResult.Yes);
 
             Get<MenuItem>(Main, "FileOpenSample_MenuItem").PerformClick();
 
+            Assert.Equal(DialogResult.None, withNothingChosen);
             Assert.Equal(new[] { "Four", "N/A", "N/A", "4.5" }, BusinessComponent.Instance.Questions.Select(x => x.AnswerValue.ToString()));
             Open<MatchQuestions_Form>();
             var list = Get<ResultsListControl>(Open<MatchResultsAll_Form>(), "resultsListControl1");

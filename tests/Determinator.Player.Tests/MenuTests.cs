@@ -72,7 +72,10 @@ namespace Determinator.Player.Tests
         public void CreateShortcutWritesALinkToTheProgramWithTheModelOnTheDesktop()
         {
             string desktop = System.Environment.GetFolderPath(System.Environment.SpecialFolder.DesktopDirectory);
-            Directory.CreateDirectory(desktop);
+            if (Directory.Exists(desktop))
+            {
+                Directory.Delete(desktop, true);
+            }
             var main = new MainForm(true);
 
             Get<MenuItem>(main, "FileShortcut_MenuItem").PerformClick();

@@ -26,6 +26,7 @@ namespace Jalririo.Beltetia.BotCon.Common
 
         public void Save()
         {
+            Directory.CreateDirectory(Path.GetDirectoryName(ShortCutFile));
             using (BinaryWriter writer = new BinaryWriter(File.Create(ShortCutFile)))
             {
                 // Header: size, class id, flags, attributes, three file times, file size, icon

@@ -142,9 +142,8 @@ namespace Jalririo.Beltetia.BotCon.FormControls
             IEnumerable<Question> list = FilterQuestions(_QuestionList);
             if (Question_ComboBox.SelectedIndex < list.Count() - 1)
             {
-                // The combo box is bound to the filtered list, so this steps to the next visible
-                // question. The SelectedIndexChanged handler then shows it.
-                Question_ComboBox.SelectedIndex++;
+                // Shows the next visible question, binding the combo box to the new filtered list.
+                ShowQuestion(Question_ComboBox.SelectedIndex + 1);
                 return;
             }
 

@@ -35,8 +35,8 @@ namespace Jalririo.Determinator.Player.Presentation.Forms
             InitializeComponent();
 
             Open_Button.Click += Open_Button_Click;
-            // Double-click shares the Open handler, which sets DialogResult itself because only
-            // the button has one set in the designer.
+            // Double-click shares the Open handler, which sets DialogResult itself once a file is
+            // chosen.
             FileList_ListBox.DoubleClick += Open_Button_Click;
 
             MainHeaderControl.HeaderContextID = helpId;
@@ -124,7 +124,6 @@ namespace Jalririo.Determinator.Player.Presentation.Forms
             // Open_Button
             // 
             Open_Button.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            Open_Button.DialogResult = DialogResult.Yes;
             Open_Button.Location = new Point(379, 541);
             Open_Button.Name = "Open_Button";
             Open_Button.Size = new Size(80, 30);
