@@ -88,6 +88,12 @@ namespace Determinator.Player.Tests
             Press(search, "OK_Button");
             var browse = Get<BrowseFeatures_Control>(Open<AnalyseBrowseFeatures_Form>(), "browseFeatures_Control1");
             Assert.Equal("Choose the colour that fills most of the shape.", Get<TextBox>(browse, "DescriptionTextBox").Text);
+            Get<TextBox>(search, "Text_TextBox").Text = "no such feature";
+            Press(search, "OK_Button");
+            Assert.Equal(0, Get<ComboBox>(Get<BrowseFeatures_Control>(Open<AnalyseBrowseFeatures_Form>(), "browseFeatures_Control1"), "FeaturesComboBox").Items.Count);
+            Get<RadioButton>(search, "Targets_RadioButton").Checked = true;
+            Press(search, "OK_Button");
+            Assert.Equal(0, Get<ComboBox>(Get<BrowseTargets_Control>(Open<AnalyseBrowseTargets_Form>(), "_browseTargetsControl1"), "TargetsComboBox").Items.Count);
         }
 
         [Fact]
@@ -135,6 +141,8 @@ namespace Determinator.Player.Tests
             Assert.Equal(new[] { "Blue", "Red, Green, Blue" }, new[] { rows["03. Colour"].CompareText1, rows["03. Colour"].CompareText2 });
             Assert.Equal(new[] { "3 - 6", "5 - 10" }, new[] { rows["04. Width"].CompareText1, rows["04. Width"].CompareText2 });
             Assert.Equal(AppColors.Yellow, rows["04. Width"].CompareColor);
+            Get<ComboBox>(control, "TargetsB_ComboBox").SelectedItem = Target("Oval");
+            Assert.True(rows["01. Corners"].IsDisposed);
         }
 
         [Fact]

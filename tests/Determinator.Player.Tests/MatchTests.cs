@@ -25,6 +25,7 @@ namespace Determinator.Player.Tests
         {
             int questionsLeft = 0;
             string shownAgain = null, header = null, score = null, info = null;
+            bool rowDisposed = false;
             WhenShown<SelectGroups_Form>(groups =>
             {
                 foreach (Group_Control group in Get<Panel>(groups, "Main_Panel").Controls)
@@ -53,6 +54,9 @@ namespace Determinator.Player.Tests
                 score = Get<Label>(one, "MatchLabel").Text;
                 Press(one, "Info_Button");
                 info = Get<ComboBox>(Get<BrowseTargets_Control>(Open<AnalyseBrowseTargets_Form>(), "_browseTargetsControl1"), "TargetsComboBox").Text;
+                Control row = Get<Panel>(one, "ComparePanel").Controls[0];
+                Get<ComboBox>(one, "TargetsComboBox").SelectedItem = Target("Circle");
+                rowDisposed = row.IsDisposed;
                 match.Close();
             });
 
@@ -62,6 +66,7 @@ namespace Determinator.Player.Tests
             Assert.Equal("02. Equal sides", shownAgain);
             Assert.Equal("Match (100% Targets 1/5)", header);
             Assert.Equal("100.0% (02/02)", score);
+            Assert.True(rowDisposed);
             Assert.Equal("Square", info);
             Assert.True(Get<Button>(Main, "Match_Button").Enabled);
         }
@@ -73,6 +78,13 @@ namespace Determinator.Player.Tests
             var results = new MatchResultsAll_Form(Main);
             results.Show();
             string fileName = null;
+            WhenShown<Export_Form>(export =>
+            {
+                fileName = export.FileName;
+                export.Close();
+            });
+            Press(Get<ResultsListControl>(results, "resultsListControl1"), "Save_Button");
+            Assert.False(File.Exists(Path.Combine(Constants.AppExportPath, fileName)));
             WhenShown<Export_Form>(export =>
             {
                 fileName = export.FileName;
@@ -157,6 +169,14 @@ namespace Determinator.Player.Tests
             Assert.Equal("Picture: a. It has three corners", Open<ShowPictureForm>().Text);
 
             string fileName = null;
+            WhenAsked(DialogResult.Yes);
+            WhenShown<Export_Form>(export =>
+            {
+                fileName = export.FileName;
+                export.Close();
+            });
+            Press(tree, "Option1_Button");
+            Assert.False(File.Exists(Path.Combine(Constants.AppExportPath, fileName)));
             WhenAsked(DialogResult.Yes);
             WhenShown<Export_Form>(export =>
             {

@@ -94,6 +94,14 @@ namespace Determinator.Player.Tests
         {
             Color preview = Color.Empty;
             string reset = null;
+            AppSettings.Instance.FontSize = 10;
+            WhenShown<Settings_Form>(settings =>
+            {
+                Press(settings, "Reset_Button");
+                settings.Close();
+            });
+            Get<MenuItem>(Main, "HelpSettings_MenuItem").PerformClick();
+            Assert.Equal(10, AppSettings.Instance.FontSize);
             WhenShown<Settings_Form>(settings =>
             {
                 var colour = Get<ComboBox>(settings, "Color_ComboBox");

@@ -43,6 +43,16 @@ namespace Determinator.Player.Tests
             Assert.Equal(new[] { "Corners", "Equal sides", "None" }, new[] { skip.Feature.ShortName, skip.SkipFeature.ShortName, skip.MaxValue.ToString() });
             Assert.Equal("Rectangle", database._TreeRoot.Children[1].Children[1].Children[1].Target.Name);
             Assert.True(File.Exists(pdf));
+            WriteModel(ModelFile("NoTree.sys"), x => x.Tables.Remove("Tree"));
+            try
+            {
+                database.LoadDataModel(ModelFile("NoTree.sys"));
+                Assert.Empty(database._TreeRoot.Children);
+            }
+            finally
+            {
+                File.Delete(ModelFile("NoTree.sys"));
+            }
         }
 
         [Fact]

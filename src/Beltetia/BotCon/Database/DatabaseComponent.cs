@@ -186,6 +186,8 @@ namespace Jalririo.Beltetia.BotCon.Database
             _FeatureTargets = LoadFeatureTargetList(_DataSet);
             _Features = LoadFeatureList(_DataSet);
             _SkipLogics = LoadSkipLogicList(_DataSet);
+            // A file without a tree table keeps no tree from the file loaded before.
+            _TreeRoot.Children.Clear();
             if (TableExists(_DataSet, DBConstants.TABLE_TREE))
             {
                 DataTable tree = _DataSet.Tables[DBConstants.TABLE_TREE];
@@ -253,12 +255,14 @@ namespace Jalririo.Beltetia.BotCon.Database
         private DataSet LoadDataSet(string filename)
         {
             Stream stream;
+            ZipFile zip = null;
             if (filename.EndsWith("zip"))
             {
                 // The test is case-sensitive and has no dot, so any name ending in "zip" is read
                 // as an archive. The first entry ending in ".sys" is opened with the archive
                 // password.
-                stream = ZipFile.Read(filename).Entries.FirstOrDefault(x => x.FileName.EndsWith(".sys")).OpenReader(Constants.ZipPassword);
+                zip = ZipFile.Read(filename);
+                stream = zip.Entries.FirstOrDefault(x => x.FileName.EndsWith(".sys")).OpenReader(Constants.ZipPassword);
             }
             else
             {
@@ -288,6 +292,7 @@ namespace Jalririo.Beltetia.BotCon.Database
             // The decrypting stream is closed before the stream it reads from.
             blowfish.Close();
             stream.Close();
+            if (zip != null) zip.Dispose();
             return dataSet;
         }
 

@@ -63,7 +63,7 @@ namespace Jalririo.Beltetia.BotCon.FormControls
             {
                 FeaturesComboBox.SelectedItem = feature;
             }
-            else
+            else if (FeaturesComboBox.Items.Count > 0)
             {
                 FeaturesComboBox.SelectedIndex = 0;
             }

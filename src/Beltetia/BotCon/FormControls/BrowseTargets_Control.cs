@@ -42,10 +42,9 @@ namespace Jalririo.Beltetia.BotCon.FormControls
             {
                 this.TargetsComboBox.SelectedItem = target;
             }
-            else
+            else if (this.TargetsComboBox.Items.Count > 0)
             {
-                // Throws when the list is empty, so a call with FeatureTarget.Empty needs at least
-                // one target in the list.
+                // An empty list, such as a search that found nothing, shows no target.
                 this.TargetsComboBox.SelectedIndex = 0;
             }
             if (AppSettings.Instance.StartBrowse == "Text")

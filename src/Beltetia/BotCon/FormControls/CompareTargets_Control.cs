@@ -91,6 +91,8 @@ namespace Jalririo.Beltetia.BotCon.FormControls
         {
             // The panel keeps its previous rows while either side is unselected.
             if (target1 == null || target2 == null) return;
+            // The old rows are disposed, so their window handles do not pile up with each change.
+            foreach (Control row in ComparePanel.Controls.Cast<Control>().ToList()) { row.Dispose(); }
             ComparePanel.Controls.Clear();
 
             foreach (Feature feature in _FeatureList)

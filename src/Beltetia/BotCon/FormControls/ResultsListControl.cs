@@ -128,7 +128,11 @@ namespace Jalririo.Beltetia.BotCon.FormControls
                                                                       Constants.DateTimeFormat));
 
             var frm = new Export_Form(Constants.MainForm, "Match", fileName, HelpConstants.MatchExport);
-            frm.ShowDialog();
+            if (frm.ShowDialog() != DialogResult.OK)
+            {
+                frm.Dispose();
+                return;
+            }
 
             string path = Constants.AppExportPath;
             if (!Directory.Exists(path))
@@ -136,8 +140,9 @@ namespace Jalririo.Beltetia.BotCon.FormControls
                 Directory.CreateDirectory(path);
             }
 
-            // Runs after the modal dialog closes and takes the file name and comment from it.
+            // Runs after the dialog is confirmed and takes the file name and comment from it.
             BusinessComponent.Instance.Export_Match(path, frm.FileName, frm.Comment);
+            frm.Dispose();
         }
     }
 }

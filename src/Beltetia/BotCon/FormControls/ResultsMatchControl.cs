@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using Jalririo.Beltetia.BotCon.Business;
 using Jalririo.Beltetia.BotCon.Controls;
 using Jalririo.Determinator.Player.Business;
@@ -80,6 +81,8 @@ namespace Jalririo.Beltetia.BotCon.FormControls
             }
             MatchLabel.Text = targetScore.ToString();
 
+            // The old rows are disposed, so their window handles do not pile up with each change.
+            foreach (System.Windows.Forms.Control row in ComparePanel.Controls.Cast<System.Windows.Forms.Control>().ToList()) { row.Dispose(); }
             ComparePanel.Controls.Clear();
             foreach (Question q in _QuestionList)
             {

@@ -92,6 +92,8 @@ namespace Jalririo.Determinator.Player.Presentation.Controls
 					new Rectangle(0, 0, source.Width, source.Height), 
 					GraphicsUnit.Pixel);
 			}
+			source.Dispose();
+			stream.Dispose();
 
 			result.Image = scaled;
 			result.SizeMode = PictureBoxSizeMode.CenterImage;

@@ -257,8 +257,12 @@ namespace Jalririo.Determinator.Player.Presentation.Forms
                 string suggestedFileName = string.Format("Tree - {0} - {1}.txt", BusinessComponent.Instance.GetModelName(), BusinessComponent.Instance.CreationDate.ToString(Constants.DateTimeFormat));
 
                 Export_Form exportDataSetForm = new Export_Form(Constants.MainForm, "Tree", suggestedFileName, HelpConstants.TreeExport);
-                // Modal, so FileName and Comment below are read only after the dialog has closed.
-                exportDataSetForm.ShowDialog();
+                // Modal, so FileName and Comment below are read only after the dialog is confirmed.
+                if (exportDataSetForm.ShowDialog() != DialogResult.OK)
+                {
+                    exportDataSetForm.Dispose();
+                    return;
+                }
 
                 string path2 = Constants.AppExportPath;
 
@@ -270,6 +274,7 @@ namespace Jalririo.Determinator.Player.Presentation.Forms
                 }
 
                 BusinessComponent.Instance.Export_Tree(path2, exportDataSetForm.FileName, exportDataSetForm.Comment, path);
+                exportDataSetForm.Dispose();
 
             }
         }

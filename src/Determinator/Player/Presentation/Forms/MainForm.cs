@@ -175,6 +175,8 @@ namespace Jalririo.Determinator.Player.Presentation.Forms
             // it holds are applied on the next Load and saved on close.
             Settings_Form settingsForm = new Settings_Form(this, Business.AppSettings.Instance);
             settingsForm.ShowDialog();
+            // A colour previewed in the dialog but not confirmed with OK is dropped.
+            Common.Skin.BackColor = Common.SkinColor.FromString(Business.AppSettings.Instance.Color);
         }
 
         private void HelpDisclaimer_MenuItem_Click(object sender, System.EventArgs e)

@@ -26,9 +26,16 @@ namespace Jalririo.Determinator.Player.Presentation.Forms {
 		} // End of Sub New
 
 		public AppSettings AppSettings { get; set; }
+
+		private bool _Reset;
 		//-------------------------------------------------------------------------
 
 		private void OK_Button_Click(object sender, EventArgs e) {
+			// Defaults shown by Reset replace the settings only here; the shown colour is kept.
+			if (_Reset) {
+				AppSettings.ResetToDefault();
+				Skin.BackColor = (SkinColor)Color_ComboBox.SelectedValue;
+			}
 			ReadSettings();
 
 			Skin.SkinForm(Constants.MainForm);
@@ -62,14 +69,17 @@ namespace Jalririo.Determinator.Player.Presentation.Forms {
 		} // End of ShowSettings
 
 		/// <summary>
-		/// Restores defaults except the language and switches this dialog to the shared instance.
+		/// Shows the defaults except the language. The settings are reset only on OK, so closing
+		/// the dialog keeps them.
 		/// </summary>
 		private void Reset_Button_Click(object sender, EventArgs e) {
-			string language = AppSettings.Instance.Language;
-			AppSettings.Instance.ResetToDefault();
-			AppSettings = AppSettings.Instance;
+			string language = AppSettings.Language;
+			AppSettings settings = AppSettings;
+			AppSettings = new AppSettings();
 			AppSettings.Language = language;
 			ShowSettings();
+			AppSettings = settings;
+			_Reset = true;
 		} // End of Reset_Button_Click
 
 		private void Settings_Form_Load(object sender, EventArgs e) {
