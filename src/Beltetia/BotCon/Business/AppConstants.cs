@@ -18,7 +18,7 @@ namespace Jalririo.Beltetia.BotCon.Business
                 NumberFormatInfo format = new NumberFormatInfo();
                 format.NumberDecimalSeparator = ".";
                 format.NumberGroupSeparator = "";
-                return (IFormatProvider)format;
+                return format;
             }
         }
         /// <summary>

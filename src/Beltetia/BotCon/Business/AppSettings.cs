@@ -39,7 +39,7 @@ namespace Jalririo.Beltetia.BotCon.Business
         public Font Font
         {
             // A new Font is made on each read, so callers own it and should dispose of it.
-            get { return new Font("Tahoma", (float)FontSize, FontStyle.Regular); }
+            get { return new Font("Tahoma", FontSize, FontStyle.Regular); }
         }
 
         public int WindowLeft { get; set; }

@@ -109,8 +109,8 @@ namespace Jalririo.Beltetia.BotCon.FormControls
                 {
                     LogicValue lv = LogicTable.GetLogicValue((int)match1.MinValue, (int)match1.MaxValue, (int)match2.MinValue, (int)match2.MaxValue);
 
-                    text1 = GetValues(feature as DiscreteFeature, lv.MinValueA, lv.MaxValueA);
-                    text2 = GetValues(feature as DiscreteFeature, lv.MinValueB, lv.MaxValueB);
+                    text1 = GetValues(feature, lv.MinValueA, lv.MaxValueA);
+                    text2 = GetValues(feature, lv.MinValueB, lv.MaxValueB);
                     color = Utils.GetValueColor(lv.OutMatch);
                 }
                 else

@@ -106,12 +106,12 @@ namespace Jalririo.Beltetia.BotCon.FormControls
 
             if (type == 'A')
             {
-                return new ColumnStyle(SizeType.Absolute, (float)size);
+                return new ColumnStyle(SizeType.Absolute, size);
             }
 
             if (type == 'P')
             {
-                return new ColumnStyle(SizeType.Percent, (float)size);
+                return new ColumnStyle(SizeType.Percent, size);
             }
 
             return new ColumnStyle();

@@ -86,7 +86,7 @@ namespace Jalririo.Beltetia.BotCon.FormControls
             ComparePanel.Controls.Clear();
             foreach (Question q in _QuestionList)
             {
-                Feature feature = q.Feature as Feature;
+                Feature feature = q.Feature;
                 string title = feature.ToString();
                 string stringQuestion = string.Empty;
                 string stringFeatureMatch = string.Empty;
@@ -112,8 +112,8 @@ namespace Jalririo.Beltetia.BotCon.FormControls
                         // so match logic is simple
                         LogicValue logicValue = LogicTable.GetLogicValue((int)targetMatch.MinValue, (int)targetMatch.MaxValue, (int)featureMatch.MinValue, (int)featureMatch.MaxValue);
 
-                        stringQuestion = GetValues(feature as DiscreteFeature, logicValue.MinValueA, logicValue.MaxValueA);
-                        stringFeatureMatch = GetValues(feature as DiscreteFeature, logicValue.MinValueB, logicValue.MaxValueB);
+                        stringQuestion = GetValues(feature, logicValue.MinValueA, logicValue.MaxValueA);
+                        stringFeatureMatch = GetValues(feature, logicValue.MinValueB, logicValue.MaxValueB);
 
                         LogicMatch outMatch = logicValue.OutMatch;
                         // Partial is coloured the same as Full, so a row shows either a match or

@@ -48,9 +48,9 @@ namespace Jalririo.Determinator.Player.Presentation.Forms {
 			AppSettings.StartBrowse = Convert.ToString(StartBrowse_ComboBox.SelectedItem);
 			AppSettings.StartMatch = Convert.ToString(StartMatch_ComboBox.SelectedItem);
 			AppSettings.FontSize = Convert.ToInt32(FontSize_NumericUpDown.Value);
-			AppSettings.ConfirmExit = Convert.ToBoolean(ConfirmExit_CheckBox.Checked);
-			AppSettings.SavePosition = Convert.ToBoolean(SavePosition_CheckBox.Checked);
-			AppSettings.SaveSize = Convert.ToBoolean(SaveSize_CheckBox.Checked);
+			AppSettings.ConfirmExit = ConfirmExit_CheckBox.Checked;
+			AppSettings.SavePosition = SavePosition_CheckBox.Checked;
+			AppSettings.SaveSize = SaveSize_CheckBox.Checked;
 			// Throws if no colour is selected.
 			AppSettings.Color = ((SkinColor)Color_ComboBox.SelectedValue).Name;
 			AppSettings.Language = Convert.ToString(Language_ComboBox.SelectedItem);
