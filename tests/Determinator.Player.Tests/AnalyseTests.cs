@@ -7,6 +7,7 @@ using Jalririo.Beltetia.BotCon.FormControls;
 using Jalririo.Determinator.Player.Business;
 using Jalririo.Determinator.Player.Presentation.Controls;
 using Jalririo.Determinator.Player.Presentation.Forms;
+using Jalririo.Determinator.Player.Utils.Help;
 using Xunit;
 
 namespace Determinator.Player.Tests
@@ -148,7 +149,7 @@ namespace Determinator.Player.Tests
         [Fact]
         public void GroupTextAndPictureButtonsShowTheGroupsDescriptionAndPicture()
         {
-            var groups = new SelectGroups_Form(Main, "Match", 212);
+            var groups = new SelectGroups_Form(Main, "Match", HelpConstants.MatchGroups);
             groups.Show();
             Group_Control colour = Get<Panel>(groups, "Main_Panel").Controls.OfType<Group_Control>().Single(x => x.CheckBox.Text == "Colour");
 

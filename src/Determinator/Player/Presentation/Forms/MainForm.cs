@@ -542,7 +542,7 @@ namespace Jalririo.Determinator.Player.Presentation.Forms
         private void Task_AnalyseCompare()
         {
             SelectGroups_Form selectForm = new SelectGroups_Form(
-                this, "Compare", 242);
+                this, "Compare", Utils.Help.HelpConstants.CompareGroups);
 
             if (selectForm.ShowDialog() != System.Windows.Forms.DialogResult.Yes)
             {
@@ -561,7 +561,7 @@ namespace Jalririo.Determinator.Player.Presentation.Forms
         {
             Enable_Match(false);
             SelectGroups_Form selectForm = new SelectGroups_Form(
-                this, "Match", 212);
+                this, "Match", Utils.Help.HelpConstants.MatchGroups);
 
             if (selectForm.ShowDialog() != System.Windows.Forms.DialogResult.Yes)
             {

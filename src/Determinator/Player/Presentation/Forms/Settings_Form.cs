@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Jalririo.Beltetia.BotCon.Business;
 using Jalririo.Beltetia.BotCon.Common;
+using Jalririo.Determinator.Player.Utils.Help;
 
 namespace Jalririo.Determinator.Player.Presentation.Forms {
 	//-------------------------------------------------------------------------
@@ -16,7 +17,7 @@ namespace Jalririo.Determinator.Player.Presentation.Forms {
 			: base(owner) {
 			InitializeComponent();
 
-			this.headerControl1.HeaderContextID = 330;
+			this.headerControl1.HeaderContextID = HelpConstants.Options;
 			// Bound before ShowSettings, which selects the stored colour from this list.
 			Color_ComboBox.DataSource = SkinColor.GetAll();
 
