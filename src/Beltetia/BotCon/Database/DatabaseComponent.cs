@@ -214,15 +214,15 @@ namespace Jalririo.Beltetia.BotCon.Database
             {
                 return;
             }
-            var fileObject = entry.GetFile(Path.GetFileName(pdfFilename));
+            var pdfStream = entry.GetFile(Path.GetFileName(pdfFilename));
 
-            if (fileObject == null)
+            if (pdfStream == null)
             {
                 return;
             }
             using (FileStream diskFile = File.OpenWrite(pdfFilename))
             {
-                CopyStream(fileObject, diskFile);
+                CopyStream(pdfStream, diskFile);
             }
         }
 

@@ -56,8 +56,7 @@ namespace Jalririo.Beltetia.BotCon.FormControls
 
         private void TargetComboBox_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            FeatureTarget SelectedTarget = TargetsComboBox.SelectedValue as FeatureTarget;
-            ShowMatch(SelectedTarget);
+            ShowMatch(TargetsComboBox.SelectedValue as FeatureTarget);
         }
 
         public CompareControl CreateNewCompareControl(string title, Color color, string text1, string text2)
@@ -103,14 +102,14 @@ namespace Jalririo.Beltetia.BotCon.FormControls
                 else
                 {
                     // A single answer is treated as a one-point range, with min equal to max.
-                    TargetMatch targetMatch = new TargetMatch(aTarget, q.AnswerValue.ToDouble(), q.AnswerValue.ToDouble());
+                    TargetMatch answerMatch = new TargetMatch(aTarget, q.AnswerValue.ToDouble(), q.AnswerValue.ToDouble());
                     TargetMatch featureMatch = feature.GetTargetMatch(aTarget);
 
                     if (feature is DiscreteFeature)
                     {
                         // questions and feature targetmatch are all 1 point wide
                         // so match logic is simple
-                        LogicValue logicValue = LogicTable.GetLogicValue((int)targetMatch.MinValue, (int)targetMatch.MaxValue, (int)featureMatch.MinValue, (int)featureMatch.MaxValue);
+                        LogicValue logicValue = LogicTable.GetLogicValue((int)answerMatch.MinValue, (int)answerMatch.MaxValue, (int)featureMatch.MinValue, (int)featureMatch.MaxValue);
 
                         stringQuestion = GetValues(feature, logicValue.MinValueA, logicValue.MaxValueA);
                         stringFeatureMatch = GetValues(feature, logicValue.MinValueB, logicValue.MaxValueB);
@@ -133,12 +132,12 @@ namespace Jalririo.Beltetia.BotCon.FormControls
                         LogicMatch outMatch = LogicMatch.None;
 
                         // parameter overlap testen
-                            if (Number.Equal(targetMatch.MinValue, featureMatch.MinValue) && Number.Equal(targetMatch.MaxValue, featureMatch.MaxValue))
+                            if (Number.Equal(answerMatch.MinValue, featureMatch.MinValue) && Number.Equal(answerMatch.MaxValue, featureMatch.MaxValue))
                             {
                                 outMatch = LogicMatch.Full;
                             }
                             else
-                                if (Number.GreaterThan(targetMatch.MinValue, featureMatch.MaxValue) || Number.GreaterThan(featureMatch.MinValue, targetMatch.MaxValue))
+                                if (Number.GreaterThan(answerMatch.MinValue, featureMatch.MaxValue) || Number.GreaterThan(featureMatch.MinValue, answerMatch.MaxValue))
                                 {
                                     outMatch = LogicMatch.None;
                                 }

@@ -108,9 +108,9 @@ namespace Jalririo.Determinator.Player.Presentation.Controls
 		/// </summary>
 		private double GetAspectRatio(Size aSource, Size aTarget)
 		{
-			double height = (double) aTarget.Width / (double) aTarget.Height;
-			double width = (double) aSource.Width / (double) aSource.Height;
-			return height < width ? (double)aTarget.Width / (double)aSource.Width : (double)aTarget.Height / (double)aSource.Height;
+			double targetRatio = (double) aTarget.Width / (double) aTarget.Height;
+			double sourceRatio = (double) aSource.Width / (double) aSource.Height;
+			return targetRatio < sourceRatio ? (double)aTarget.Width / (double)aSource.Width : (double)aTarget.Height / (double)aSource.Height;
 		}
 	}
 }

@@ -122,19 +122,19 @@ namespace Jalririo.Determinator.Player.Presentation.Forms
             StringValue value = (StringValue)Answer_ComboBox.SelectedItem;
 
             // Determine target list
-            List<FeatureTarget> matchingTargetIDList = new List<FeatureTarget>();
+            List<FeatureTarget> matchingTargets = new List<FeatureTarget>();
 
             // Get Matching targets
             foreach (TargetMatch match in feature.TargetMatches)
             {
-                if (match.Evaluate(value)) matchingTargetIDList.Add(match.Target);
+                if (match.Evaluate(value)) matchingTargets.Add(match.Target);
             }
 
             // Get the list of targets in the right order
             List<FeatureTarget> targetList = new List<FeatureTarget>();
             foreach (FeatureTarget t in BusinessComponent.Instance.FeatureTargets)
             {
-                if (matchingTargetIDList.Contains(t)) targetList.Add(t);
+                if (matchingTargets.Contains(t)) targetList.Add(t);
             }
 
             return targetList;

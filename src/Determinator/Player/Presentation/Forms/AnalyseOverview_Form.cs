@@ -138,25 +138,25 @@ namespace Jalririo.Determinator.Player.Presentation.Forms
 
         private PictureRow_Control CreateTargetRow(int imageWidth, int maxImageCount, int index, FeatureTarget target)
         {
-            PictureRow_Control pathrow = new PictureRow_Control();
-            pathrow.Left = 0;
+            PictureRow_Control targetRow = new PictureRow_Control();
+            targetRow.Left = 0;
             // Rows are stacked at a fixed pitch of imageWidth + 5; with a width of 150, row 2
             // starts at y = 310.
-            pathrow.Top = (imageWidth + 5) * index;
+            targetRow.Top = (imageWidth + 5) * index;
             // Wide enough for a 100-pixel text column plus one slot per picture and one spare
             // slot. With 3 pictures at width 150: 100 + 155 * 4 = 720.
-            pathrow.Width = 100 + (imageWidth + 5) * (maxImageCount + 1);
-            pathrow.Height = imageWidth + 5;
+            targetRow.Width = 100 + (imageWidth + 5) * (maxImageCount + 1);
+            targetRow.Height = imageWidth + 5;
 
             // Get the path of the image directory
             string selectedDataPath = BusinessComponent.Instance.SelectedDataFile;
 
             // Initialize images of this row
-            pathrow.Init(imageWidth, new Entry(selectedDataPath), selectedDataPath, target.PictureList, target.ToString(), 
+            targetRow.Init(imageWidth, new Entry(selectedDataPath), selectedDataPath, target.PictureList, target.ToString(), 
                 target.GetLabel(1).Replace(";", "; "), target.GetLabel(2).Replace(";", "; "), target.GetLabel(3).Replace(";", "; "),
                 target.GetLabel(4).Replace(";", "; "),target.GetLabel(5).Replace(";", "; "), target.GetLabel(6).Replace(";", "; "));
 			
-            return pathrow;
+            return targetRow;
         }
 
         /// <summary>

@@ -258,8 +258,7 @@ namespace Jalririo.Determinator.Player.Presentation.Forms
             {
                 return true;
             }
-            var destValueList = new List<string>(targetValue.Split(';'));
-            return destValueList.Contains(selectedValue);
+            return new List<string>(targetValue.Split(';')).Contains(selectedValue);
         }
 
         protected override void Dispose(bool disposing)

@@ -264,16 +264,16 @@ namespace Jalririo.Determinator.Player.Presentation.Forms
                     return;
                 }
 
-                string path2 = Constants.AppExportPath;
+                string exportPath = Constants.AppExportPath;
 
                 // Created on demand so the export folder exists before the report is written into
                 // it.
-                if (!Directory.Exists(path2))
+                if (!Directory.Exists(exportPath))
                 {
-                    Directory.CreateDirectory(path2);
+                    Directory.CreateDirectory(exportPath);
                 }
 
-                BusinessComponent.Instance.Export_Tree(path2, exportDataSetForm.FileName, exportDataSetForm.Comment, path);
+                BusinessComponent.Instance.Export_Tree(exportPath, exportDataSetForm.FileName, exportDataSetForm.Comment, path);
                 exportDataSetForm.Dispose();
 
             }

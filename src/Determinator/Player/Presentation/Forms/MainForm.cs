@@ -527,9 +527,9 @@ namespace Jalririo.Determinator.Player.Presentation.Forms
 
         private void Task_AnalyseFilter()
         {
-            AnalyseFilter_Form selectForm = new AnalyseFilter_Form(this, Business.BusinessComponent.Instance.Features,
+            AnalyseFilter_Form filterForm = new AnalyseFilter_Form(this, Business.BusinessComponent.Instance.Features,
                                                                    Business.BusinessComponent.Instance.FeatureTargets);
-            selectForm.Show();
+            filterForm.Show();
         }
 
         private void Task_AnalyseSelect()
