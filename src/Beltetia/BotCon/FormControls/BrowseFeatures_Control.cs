@@ -84,7 +84,7 @@ namespace Jalririo.Beltetia.BotCon.FormControls
         /// This handler and the scroll bar's ValueChanged set each other. The loop stops once both
         /// hold the same index.
         /// </summary>
-        private void TargetsComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        private void FeaturesComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             Show_Feature(FeaturesComboBox.SelectedValue as Feature);
             Feature_ScrollBar.Value = FeaturesComboBox.SelectedIndex;
@@ -131,7 +131,7 @@ namespace Jalririo.Beltetia.BotCon.FormControls
         /// Left/Right page pictures even in text view. Only Up/Down reach the combo, which moves
         /// the selection; every other key is swallowed.
         /// </summary>
-        private void TargetsComboBox_KeyDown(object sender, KeyEventArgs e)
+        private void FeaturesComboBox_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Right)
             {
@@ -203,9 +203,9 @@ namespace Jalririo.Beltetia.BotCon.FormControls
             this.FeaturesComboBox.Name = "FeaturesComboBox";
             this.FeaturesComboBox.Size = new System.Drawing.Size(190, 20);
             this.FeaturesComboBox.TabIndex = 0;
-            this.FeaturesComboBox.SelectedIndexChanged += new System.EventHandler(this.TargetsComboBox_SelectedIndexChanged);
+            this.FeaturesComboBox.SelectedIndexChanged += new System.EventHandler(this.FeaturesComboBox_SelectedIndexChanged);
             this.FeaturesComboBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FeaturesComboBox_KeyPress);
-            this.FeaturesComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TargetsComboBox_KeyDown);
+            this.FeaturesComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FeaturesComboBox_KeyDown);
             // 
             // label1
             // 

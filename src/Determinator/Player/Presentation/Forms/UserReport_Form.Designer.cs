@@ -92,7 +92,7 @@ namespace Jalririo.Determinator.Player.Presentation.Forms {
             this.Controls.Add(this.Main_HeaderControl);
 			this.Name = "UserReport_Form";
 			this.Text = "User Report";
-			this.Load += new System.EventHandler(this.Text_Form_Load);
+			this.Load += new System.EventHandler(this.UserReport_Form_Load);
             this.Main_Panel.ResumeLayout(false);
             this.ResumeLayout(false);
 

@@ -31,11 +31,11 @@ namespace Jalririo.Determinator.Player.Presentation.Forms {
             }
 		} // End of ReadText
 
-		private void Text_Form_Load(object sender, EventArgs e) {
+		private void UserReport_Form_Load(object sender, EventArgs e) {
 			// On Windows CE the designer width of 240 is kept.
 			if (Environment.OSVersion.Platform != PlatformID.WinCE) {
 				this.Width = 550;
 			}
-		} // End of Text_Form_Load
+		} // End of UserReport_Form_Load
 	} // End of Class 
 } // End of Namespace
